@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using EvreTix.Common;
 using EvreTix.Components;
 using EvreTix.BLL;
-using EvreTix.Components;
 using EvreTix.SQLDAL.SQL;
 
 public partial class manage_Page_ModelGuide : System.Web.UI.Page

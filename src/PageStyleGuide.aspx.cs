@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using EvreTix.Common;
 using EvreTix.Components;
 using EvreTix.BLL;
-using EvreTix.Components;
 using EvreTix.SQLDAL.SQL;
 
 public partial class manage_Page_PageStyleGuide : System.Web.UI.Page
