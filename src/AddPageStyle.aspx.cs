@@ -19,7 +19,7 @@ public partial class manage_Page_AddPageStyle : System.Web.UI.Page
         // is read.
         function.AccessRulo();
         B_Admin badmin = new B_Admin();
-        badmin.CheckMulitLogin();
+        badmin.CheckMultiLogin();
         // The edit form is still filled in after this call, so what stops the page on a refused
         // permission depends on WriteErrMsg.
         if (badmin.ChkPermissions("AddPageStyle") == false)
@@ -33,7 +33,7 @@ public partial class manage_Page_AddPageStyle : System.Web.UI.Page
         // field for the save step.
         if (menu == "edit")
         {
-            EvreTix.Model.M_PageStyle model_pagestyle2 = bll.Getpagestrylebyid(sid);
+            EvreTix.Model.M_PageStyle model_pagestyle2 = bll.GetPagestyleById(sid);
             styleName.Text = model_pagestyle2.PageNodeName.ToString();
             orderid.Text = model_pagestyle2.Orderid.ToString();
             isTrue.Text = model_pagestyle2.Istrue.ToString();

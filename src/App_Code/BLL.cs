@@ -10,7 +10,7 @@ namespace EvreTix.BLL
 {
     public class B_PageStyle
     {
-        public M_PageStyle Getpagestrylebyid(int id)
+        public M_PageStyle GetPagestyleById(int id)
         {
             DataRow r = SqlHelper.Query("SELECT * FROM PageStyle WHERE PageNodeid=@p0", id).Rows[0];
             M_PageStyle m = new M_PageStyle();
@@ -53,7 +53,7 @@ namespace EvreTix.BLL
         }
 
         // A session becomes the admin's newest on its first check; an older one is refused.
-        public void CheckMulitLogin()
+        public void CheckMultiLogin()
         {
             HttpContext c = HttpContext.Current;
             string key = "Login_" + AdminUser.Name;
