@@ -33,13 +33,13 @@ public partial class manage_Page_AddPageStyle : System.Web.UI.Page
         // field for the save step.
         if (menu == "edit")
         {
-            EvreTix.Model.M_PageStyle model_pagestyle2 = bll.GetPagestyleById(sid);
-            styleName.Text = model_pagestyle2.PageNodeName.ToString();
-            orderid.Text = model_pagestyle2.Orderid.ToString();
-            isTrue.Text = model_pagestyle2.Istrue.ToString();
-            IsDefault.Text = model_pagestyle2.IsDefault.ToString();
-            addtime.Text = model_pagestyle2.Addtime.ToString();
-            lblid.Value = model_pagestyle2.PageNodeid.ToString();
+            EvreTix.Model.M_PageStyle model_pagestyle = bll.GetPagestyleById(sid);
+            styleName.Text = model_pagestyle.PageNodeName;
+            orderid.Text = model_pagestyle.Orderid.ToString();
+            isTrue.Text = model_pagestyle.Istrue.ToString();
+            IsDefault.Text = model_pagestyle.IsDefault.ToString();
+            addtime.Text = model_pagestyle.Addtime.ToString();
+            lblid.Value = model_pagestyle.PageNodeid.ToString();
             Button1.Text = "修改样式";
             Label1.Text = "修改黄页样式";
         }
@@ -53,7 +53,6 @@ public partial class manage_Page_AddPageStyle : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        int id = DataConverter.CLng(lblid.Value);
         if (this.Page.IsValid)
         {
             EvreTix.Model.M_PageStyle model_pagestyle = new EvreTix.Model.M_PageStyle();
